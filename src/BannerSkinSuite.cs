@@ -48,9 +48,7 @@ namespace BannerControl
         #region Private Method
         private void ApplyRBtn(GameObject target)
         {
-            // A fresh MeldeLor.UI.BannerSkinDefine is built here, so the BannerSkinDefine property
-            // on this suite is not read.
-            var skinDefine = new global::MeldeLor.UI.BannerSkinDefine();
+            var skinDefine = this.BannerSkinDefine;
             base.RegisterAsSkin(target, new UnityButtonSkinSuite
             {
                 DefaultIdentifier = this.DefaultIdentifier,
@@ -66,7 +64,7 @@ namespace BannerControl
 
         private void ApplyLBtn(GameObject target)
         {
-            var skinDefine = new global::MeldeLor.UI.BannerSkinDefine();
+            var skinDefine = this.BannerSkinDefine;
             base.RegisterAsSkin(target, new UnityButtonSkinSuite
             {
                 DefaultIdentifier = this.DefaultIdentifier,
