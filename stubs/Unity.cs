@@ -61,7 +61,6 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		internal readonly List<Transform> Children = new List<Transform>();
-		private Transform _parent;
 
 		/// <summary>
 		/// "A/B" walks direct children by name; null where one is missing.
@@ -78,9 +77,7 @@ namespace UnityEngine
 
 		public void SetParent(Transform parent)
 		{
-			this._parent?.Children.Remove(this);
-			this._parent = parent;
-			parent?.Children.Add(this);
+			parent.Children.Add(this);
 		}
 	}
 
