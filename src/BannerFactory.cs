@@ -37,7 +37,7 @@ namespace BannerControl
 			// The sub-controls are mounted before BannerControl is added, so both references can
 			// be assigned at once below.
 			var paginationControl = this.MountPagination(conPagination);
-			var thumbviewControl = this.MoutThumbviewControl(conThumbview);
+			var thumbviewControl = this.MountThumbviewControl(conThumbview);
 
 			var banner = controlTemplate.AddComponentAndInitialize<BannerControl>();
 			// The "as" casts leave the fields null if the resolved factories return some other
@@ -61,7 +61,7 @@ namespace BannerControl
 			return resolvePagination.Mount(controlTemplate);
 		}
 
-		private IControl MoutThumbviewControl(GameObject controlTemplate)
+		private IControl MountThumbviewControl(GameObject controlTemplate)
 		{
 			var resolveControl = Autofac.DependencyInjection.Container.ResolveKeyed<global::Common._3dpControl.IControlFactory>("ThumbviewControl");
 			if (resolveControl == null)
