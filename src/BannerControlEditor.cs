@@ -60,7 +60,7 @@ namespace BannerControl
 		/// <summary>
 		/// Flags the object and every child control, inactive ones included, as internal or not.
 		/// </summary>
-		public void SetInternal(GameObject objControl, bool iinternal)
+		public void SetInternal(GameObject objControl, bool isInternal)
 		{
 			if (objControl == null)
 				throw new System.ArgumentNullException("objControl");
@@ -70,7 +70,7 @@ namespace BannerControl
 			var controls = objControl.GetComponentsInChildren<Control>(true);
 			foreach (var control in controls)
 			{
-				control.IsInternalControl = iinternal;
+				control.IsInternalControl = isInternal;
 			}
 		}
 
