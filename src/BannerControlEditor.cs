@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace BannerControl
 {
-	[CustomEditor(typeof(global::BannerControl.BannerControl))]
+	[CustomEditor(typeof(BannerControl))]
 	public class BannerControlEditor : Editor
 	{
 		#region Public Method
@@ -15,7 +15,7 @@ namespace BannerControl
 			base.OnStart();
 			// The target must be a BannerControl whose PaginationControl is already set, or the
 			// next line throws.
-			this._control = inspectorObject.TargetObject as global::BannerControl.BannerControl;
+			this._control = inspectorObject.TargetObject as BannerControl;
 			// Amount is hidden from the pagination inspector while it is part of the banner.
 			this._control.PaginationControl.HideInspectorProperty("Amount");
 			this._winType = inspectorObject.FindProperty("WindowType");
@@ -77,7 +77,7 @@ namespace BannerControl
 		#endregion
 
 		#region Private Field
-		private global::BannerControl.BannerControl _control;
+		private BannerControl _control;
 		private IInspectorProperty _winType;
 		private IInspectorProperty _pageType;
 		private IInspectorProperty _axisType;

@@ -52,7 +52,7 @@ namespace BannerControl
 		{
 			// Resolves the factory registered under the key "PaginationControl". The null check
 			// only covers a resolver that returns null rather than throwing.
-			var resolvePagination = Autofac.DependencyInjection.Container.ResolveKeyed<global::Common._3dpControl.IControlFactory>("PaginationControl");
+			var resolvePagination = Autofac.DependencyInjection.Container.ResolveKeyed<IControlFactory>("PaginationControl");
 
 			if (resolvePagination == null)
 			{
@@ -63,7 +63,7 @@ namespace BannerControl
 
 		private IControl MountThumbviewControl(GameObject controlTemplate)
 		{
-			var resolveControl = Autofac.DependencyInjection.Container.ResolveKeyed<global::Common._3dpControl.IControlFactory>("ThumbviewControl");
+			var resolveControl = Autofac.DependencyInjection.Container.ResolveKeyed<IControlFactory>("ThumbviewControl");
 			if (resolveControl == null)
 			{
 				throw new NotFoundComponentException("controlFactory");

@@ -9,7 +9,7 @@ namespace BannerControl
 		/// <summary>
 		/// Stores the control and rejects null.
 		/// </summary>
-		public void Bind(global::BannerControl.BannerControl proxy)
+		public void Bind(BannerControl proxy)
 		{
 			if (proxy == null)
 				throw new System.ArgumentNullException("proxy");
@@ -19,7 +19,7 @@ namespace BannerControl
 		#endregion
 
 		#region Private Field
-		private global::BannerControl.BannerControl _proxy;
+		private BannerControl _proxy;
 		#endregion
 	}
 }

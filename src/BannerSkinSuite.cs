@@ -10,7 +10,7 @@ namespace BannerControl
     /// <summary>
     /// 轮播控件皮肤适配器
     /// </summary>
-    [Register(typeof(SkinSuiteBase), typeof(global::BannerControl.BannerControl))]
+    [Register(typeof(SkinSuiteBase), typeof(BannerControl))]
     public class BannerSkinSuite : SkinSuiteBase
     {
         #region Public Properties

@@ -31,18 +31,18 @@ namespace BannerControl
 
 			// ThumbviewControl is added before the buttons are mounted, so button failures leave
 			// it already attached.
-			var thumbview = controlTemplate.AddComponentAndInitialize<global::BannerControl.ThumbviewControl>();
+			var thumbview = controlTemplate.AddComponentAndInitialize<ThumbviewControl>();
 			var lbuttonControl = this.MountButton(btnL);
 			var rbuttonControl = this.MountButton(btnR);
-			thumbview.Lbtn = (lbuttonControl as UnityButton.UnityButton);
-			thumbview.Rbtn = (rbuttonControl as UnityButton.UnityButton);
+			thumbview.Lbtn = lbuttonControl as UnityButton.UnityButton;
+			thumbview.Rbtn = rbuttonControl as UnityButton.UnityButton;
 			return thumbview;
 		}
 
 		private IControl MountButton(GameObject controlTemplate)
 		{
 			// Each button is mounted by the factory registered under "UnityButton".
-			var resolveButton = Autofac.DependencyInjection.Container.ResolveKeyed<global::Common._3dpControl.IControlFactory>("UnityButton");
+			var resolveButton = Autofac.DependencyInjection.Container.ResolveKeyed<IControlFactory>("UnityButton");
 			if (resolveButton == null)
 			{
 				throw new NotFoundComponentException("controlFactory");
